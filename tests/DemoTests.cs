@@ -51,7 +51,8 @@ namespace Tests
         {
             var a = new User(Guid.NewGuid(), "Device A", "A", "");
             var b = new User(Guid.NewGuid(), "Device B", "B", "");
-            var users = new Dictionary<Guid, User> { { a.ID, a }, { b.ID, b } };
+            var c = new User(Guid.NewGuid(), "Device C", "C", "");
+            var users = new Dictionary<Guid, User> { { a.ID, a }, { b.ID, b }, { c.ID, c } };
             var table = new DataTable();
             table.Columns.Add("UserID", typeof(Guid));
             table.Columns.Add("EnterDate", typeof(DateTime));
@@ -61,6 +62,8 @@ namespace Tests
             {
                 table.Rows.Add(a.ID, new DateTime(2026, 1, 1).AddDays(3 * i).AddHours((i + 1) % 2 * 18), 1000 + 10 * i * i);
                 if (i == 15) table.Rows.Add(b.ID, new DateTime(2026, 2, 1), 500);
+                // Device C: 31 readings on one day.
+                table.Rows.Add(c.ID, new DateTime(2026, 3, 1).AddMinutes(30 - i), 730 - i);
             }
 
             var entries = NasEntry.Create(users, table);
@@ -75,6 +78,7 @@ namespace Tests
             Assert.Equal(new[] { 0, 33 }, new[] { e[9].D10MovingAverage, e[10].D10MovingAverage });
             Assert.Equal(166, e[30].D10MovingAverage);
             Assert.Equal(new[] { 0, 100 }, new[] { e[29].D30MovingAverage, e[30].D30MovingAverage });
+            Assert.All(entries[c].Skip(1), n => Assert.Equal(new[] { 1, 0, 0, 0 }, new[] { n.Delta, n.Average, n.D10MovingAverage, n.D30MovingAverage }));
         }
 
         [Fact]

@@ -96,14 +96,18 @@ namespace EnumerableChartDemo
                         thisEntry._Delta = thisEntry._Hits - lastOne._Hits;
                         thisEntry.Days = (thisEntry._Date - lastOne._Date).Days;
                         // This is the average hits per day since the first entry, using integer
-                        // division. For example, (1500 - 1000) / 3 days = 166.
-                        thisEntry._Average = (thisEntry._Hits - first._Hits) / (thisEntry._Date - first._Date).Days;
+                        // division. For example, (1500 - 1000) / 3 days = 166. An entry on the
+                        // first entry's date spans no whole day and keeps 0, as do the moving
+                        // averages below.
+                        if (thisEntry._Date > first._Date)
+                            thisEntry._Average = (thisEntry._Hits - first._Hits) / (thisEntry._Date - first._Date).Days;
                         // The 10-day value starts at the eleventh entry and is measured against
                         // the entry ten positions back, not ten calendar days back.
                         if (i > 9)
                         {
                             tenBack = userEntries[i - 10];
-                            thisEntry.D10MovingAverage = (thisEntry.Hits - tenBack.Hits) / (thisEntry._Date - tenBack._Date).Days;
+                            if (thisEntry._Date > tenBack._Date)
+                                thisEntry.D10MovingAverage = (thisEntry.Hits - tenBack.Hits) / (thisEntry._Date - tenBack._Date).Days;
                         }
                         // The 30-day value starts at the thirty-first entry in the same way. The
                         // shared variable tenBack is reused here for the entry thirty positions
@@ -111,7 +115,8 @@ namespace EnumerableChartDemo
                         if (i > 29)
                         {
                             tenBack = userEntries[i - 30];
-                            thisEntry.D30MovingAverage = (thisEntry.Hits - tenBack.Hits) / (thisEntry._Date - tenBack._Date).Days;
+                            if (thisEntry._Date > tenBack._Date)
+                                thisEntry.D30MovingAverage = (thisEntry.Hits - tenBack.Hits) / (thisEntry._Date - tenBack._Date).Days;
                         }
                         lastOne = thisEntry;
                     }
