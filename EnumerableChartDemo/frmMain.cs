@@ -79,9 +79,9 @@ namespace EnumerableChartDemo
                 var data = EnumerableChartDemo.Properties.Resources.RawData.Split('\n');
                 // This is a one-based line counter, used only in the input error message.
                 var i = 1;
-                foreach (var aS in data)
+                foreach (var line in data)
                 {
-                    var s = aS.Split(',');
+                    var s = line.Split(',');
                     if (s.Length == 4)
                     {
                         var date = DateTime.ParseExact(s[0], "yyyy-MM-dd", CultureInfo.InvariantCulture);
@@ -93,7 +93,7 @@ namespace EnumerableChartDemo
                         entries.Rows.Add(acerNAS.ID, date, acerHits);
                         entries.Rows.Add(linksysMediaHub.ID, date, linksysHits);
                     }
-                    else Console.WriteLine(@"Data Input Error: ({0}) ""{1}""", i, aS);
+                    else Console.WriteLine(@"Data Input Error: ({0}) ""{1}""", i, line);
                     i++;
                 }
 

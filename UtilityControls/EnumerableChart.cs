@@ -21,17 +21,17 @@ namespace UtilityControls {
 			if (xColumn == null) xColumn = properties[0].Name;
 			foreach(PropertyDescriptor property in properties) {
 				if (property.Name != xColumn) {
-					bool has = true;
+					bool include = true;
 					foreach(Attribute a in property.Attributes) {
 						DescriptionAttribute d = a as DescriptionAttribute;
 						// Exact, case-sensitive match, so only Description("No Chart") excludes a
 						// property.
 						if (d != null && d.Description == "No Chart") {
-							has = false;
+							include = false;
 							break;
 						}
 					}
-					if (has) {
+					if (include) {
 						Series series = new Series();
 						series.XValueMember = xColumn;
 						series.YValueMembers = property.Name;
