@@ -65,7 +65,6 @@ namespace EnumerableChartDemo
 
         public static Dictionary<User, List<NasEntry>> Create(Dictionary<Guid, User> users, DataTable entryData)
         {
-            var entries = new Dictionary<User, List<NasEntry>>();
             var tempEntries = new List<NasEntry>();
             foreach (DataRow r in entryData.Rows)
             {
@@ -76,7 +75,7 @@ namespace EnumerableChartDemo
             }
             // Entries are grouped by User reference, so each device needs exactly one User
             // instance in the users dictionary.
-            entries = tempEntries.GroupBy(r => r._User).ToDictionary(g => g.Key, g => g.ToList());
+            var entries = tempEntries.GroupBy(r => r._User).ToDictionary(g => g.Key, g => g.ToList());
             foreach (var u in entries.Keys)
             {
                 // The derived values are written onto the shared NasEntry objects, so they also
